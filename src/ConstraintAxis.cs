@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum ConstraintAxis : int
+{
+	X = 0,
+
+	Y = 1,
+
+	Z = 2,
+}

@@ -1,0 +1,13 @@
+using System;
+
+[Serializable]
+public class play : UnityEngine.MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+[Serializable]
+public class puntos : UnityEngine.MonoBehaviour
+{
+	public int conteo;
+
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		conteo = manager.puntos;
+		string text = conteo.ToString();
+		guiText.text = text;
+	}
+}
