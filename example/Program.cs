@@ -49,7 +49,7 @@ while (Application.isPlaying && (linea = Console.ReadLine()) != null)
 			Console.WriteLine("  " + visto.name + " " + visto.transform.position
 				+ (texto != null ? " text \"" + texto.text + "\" fontSize " + texto.fontSize : "")
 				+ (textura != null ? " pixelInset " + textura.pixelInset : "")
-				+ (animator != null ? " " + string.Join(" ", animator.bools.Select(valor => valor.Key + "=" + valor.Value)) : ""));
+				+ (animator != null ? " bools {" + string.Join(" ", animator.bools.Select(valor => valor.Key + "=" + valor.Value)) + "}" : ""));
 		}
 	}
 	else if (orden != null)

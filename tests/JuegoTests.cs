@@ -190,6 +190,7 @@ public class JuegoTests
 		moneda.transform.position = GameObject.Find("tiburon").transform.position;
 		Player.Frame();
 		Assert.Equal(25, manager.puntos);
+		Assert.True(EnEscena(cuerpo));
 		Assert.Same(moneda.transform, GameObject.Find("sonido").transform.parent);
 		Assert.Same(moneda.transform, GameObject.Find("efecto").transform.parent);
 		Jugar(0.5f);
