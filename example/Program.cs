@@ -16,7 +16,6 @@ while (Application.isPlaying && (linea = Console.ReadLine()) != null)
 {
 	string[] partes = linea.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 	string orden = partes.FirstOrDefault();
-	GameObject objeto = partes.Length > 1 ? GameObject.Find(partes[1]) : null;
 	if (orden == "wait" && partes.Length > 1)
 	{
 		for (int frame = (int)Math.Round(float.Parse(partes[1], CultureInfo.InvariantCulture) / Time.deltaTime); frame > 0 && Application.isPlaying; frame--)
@@ -26,6 +25,7 @@ while (Application.isPlaying && (linea = Console.ReadLine()) != null)
 	}
 	else if (orden == "down" || orden == "up" || orden == "click")
 	{
+		GameObject objeto = GameObject.Find(partes.ElementAtOrDefault(1));
 		if (objeto == null)
 		{
 			Console.WriteLine("no active object is named " + partes.ElementAtOrDefault(1));
