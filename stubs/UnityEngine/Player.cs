@@ -98,7 +98,7 @@ namespace UnityEngine
 
 		static List<MonoBehaviour> Behaviours()
 		{
-			return scene.Where(gameObject => gameObject.activeInHierarchy).SelectMany(gameObject => gameObject.components.OfType<MonoBehaviour>()).ToList();
+			return Object.FindObjectsOfType(typeof(MonoBehaviour)).Cast<MonoBehaviour>().ToList();
 		}
 
 		static void Send(List<MonoBehaviour> behaviours, string methodName)
@@ -130,12 +130,11 @@ namespace UnityEngine
 		// a trigger and one of the two objects has a Rigidbody.
 		static void Physics()
 		{
-			List<GameObject> active = scene.Where(gameObject => gameObject.activeInHierarchy).ToList();
-			foreach (GameObject gameObject in active)
+			foreach (Rigidbody body in Object.FindObjectsOfType(typeof(Rigidbody)))
 			{
-				gameObject.rigidbody?.Step();
+				body.Step();
 			}
-			List<Collider> colliders = active.SelectMany(gameObject => gameObject.components.OfType<Collider>()).ToList();
+			List<Collider> colliders = Object.FindObjectsOfType(typeof(Collider)).Cast<Collider>().ToList();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < colliders.Count; i++)
 			{
