@@ -39,6 +39,7 @@ public class detruir_objeto : UnityEngine.MonoBehaviour
 	{
 		if (theCollision.gameObject.tag == "tiburon" && !UnaSolaVez)
 		{
+			UnaSolaVez = true;
 			manager.puntos += Puntos;
 			UnityEngine.GameObject gameObject = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(SonidoLingotebronce, transform.position, transform.rotation);
 			if (attachToMe)

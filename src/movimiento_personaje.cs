@@ -22,15 +22,26 @@ public class movimiento_personaje : UnityEngine.MonoBehaviour
 
 	public float gDirection;
 
+	private bool jumpPressed;
+
+	public virtual void Update()
+	{
+		if (UnityEngine.Input.GetButtonDown("Jump"))
+		{
+			jumpPressed = true;
+		}
+	}
+
 	public virtual void FixedUpdate()
 	{
 		UnityEngine.CharacterController characterController = (UnityEngine.CharacterController) GetComponent(typeof(UnityEngine.CharacterController));
 		moveDirection = transform.TransformDirection(new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal") * movSpeed, 0f, UnityEngine.Input.GetAxis("Vertical") * movSpeed));
-		if (UnityEngine.Input.GetButtonDown("Jump") && !(gTime >= 3f))
+		if (jumpPressed && !(gTime >= 3f))
 		{
 			jumpY = gDirection * jumpSpeed;
 		}
-		if (characterController.collisionFlags == UnityEngine.CollisionFlags.Above)
+		jumpPressed = false;
+		if ((characterController.collisionFlags & UnityEngine.CollisionFlags.Above) != 0)
 		{
 			jumpY = 0f;
 		}

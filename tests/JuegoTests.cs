@@ -189,6 +189,10 @@ public class JuegoTests
 		Assert.Equal(Math.Cos(5f * Mathf.Deg2Rad), antes.x * despues.x + antes.y * despues.y + antes.z * despues.z, 4);
 		moneda.transform.position = GameObject.Find("tiburon").transform.position;
 		Player.Frame();
+		moneda.transform.position += new Vector3(0f, 0f, 100f);
+		Player.Frame();
+		moneda.transform.position = GameObject.Find("tiburon").transform.position;
+		Player.Frame();
 		Assert.Equal(25, manager.puntos);
 		Assert.True(EnEscena(cuerpo));
 		Assert.Same(moneda.transform, GameObject.Find("sonido").transform.parent);
