@@ -41,31 +41,26 @@ public class anclaje : MonoBehaviour
 		{
 			aleatorio1 = ancla;
 		}
-		GameObject tempVar = null;
 		if(aleatorio1 == columna)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero2;
+			_position.y = yomismo.transform.position.y + numero2;
 			yomismo.transform.position = _position;
-			// The returned clone is kept in a local that is never used again.
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == ancla)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero3;
+			_position.y = yomismo.transform.position.y + numero3;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == anfora)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero4;
+			_position.y = yomismo.transform.position.y + numero4;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 	}
 	

@@ -64,56 +64,49 @@ public class anclaje_cectables : MonoBehaviour
 		{
 			aleatorio1 = pezes3;
 		}
-		GameObject tempVar = null;
 		if(aleatorio1 == pezes2)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero2;
+			_position.y = yomismo.transform.position.y + numero2;
 			yomismo.transform.position = _position;
 			// Instantiate reads this object's position after yomismo has moved. The shift appears
 			// in the spawn only if yomismo is this object or a parent of it.
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == pezes1)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero3;
+			_position.y = yomismo.transform.position.y + numero3;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == pezes3)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero4;
+			_position.y = yomismo.transform.position.y + numero4;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == pezes4)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero5;
+			_position.y = yomismo.transform.position.y + numero5;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == pezes5)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero6;
+			_position.y = yomismo.transform.position.y + numero6;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == pezes6)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero7;
+			_position.y = yomismo.transform.position.y + numero7;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 	}
 	

@@ -40,31 +40,27 @@ public class anclajesuperior : MonoBehaviour
 		{
 			aleatorio1 = anzuelo;
 		}
-		GameObject tempVar = null;
 		if(aleatorio1 == barco)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero2;
+			_position.y = yomismo.transform.position.y + numero2;
 			yomismo.transform.position = _position;
 			// The spawn point is read after yomismo has moved.
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == red)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero3;
+			_position.y = yomismo.transform.position.y + numero3;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 		if(aleatorio1 == anzuelo)
 		{
-			float _y;
 			Vector3 _position = yomismo.transform.position;
-			_position.y = _y = yomismo.transform.position.y + numero4;
+			_position.y = yomismo.transform.position.y + numero4;
 			yomismo.transform.position = _position;
-			tempVar = (GameObject)Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
+			Instantiate(aleatorio1, this.transform.position, this.transform.rotation);
 		}
 	}
 	
