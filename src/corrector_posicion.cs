@@ -41,107 +41,89 @@ public class corrector_posicion : MonoBehaviour
 		// This branch uses the same unsuffixed pair as the final else branch.
 		if(AnchoPantalla == 320)
 		{
-			float _xAxis;
 			// transform.position returns a Vector3 copy, so the component is changed on a local
 			// and written back. Without the write-back the object would not move. X and Y are
 			// written in two separate passes.
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis;
+			_position.x = XAxis;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis;
+			_position.y = YAxis;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla == 480)
 		{
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis480;
+			_position.x = XAxis480;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis480;
+			_position.y = YAxis480;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla == 800)
 		{
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis800;
+			_position.x = XAxis800;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis800;
+			_position.y = YAxis800;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla == 854)
 		{
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis854;
+			_position.x = XAxis854;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis854;
+			_position.y = YAxis854;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla == 1024)
 		{
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis1024;
+			_position.x = XAxis1024;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis1024;
+			_position.y = YAxis1024;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla == 1280)
 		{
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis1280;
+			_position.x = XAxis1280;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis1280;
+			_position.y = YAxis1280;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla >= 1281 && AnchoPantalla <= 2000)
 		{
 			// Every width from 1281 to 2000 uses the 1536 pair. For example, 1920 lands here and
 			// 2000 does too, while 2001 does not.
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis1536;
+			_position.x = XAxis1536;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis1536;
+			_position.y = YAxis1536;
 			Texto.transform.position = _position;
 		}
 		else if(AnchoPantalla >= 2048)
 		{
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis2048;
+			_position.x = XAxis2048;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis2048;
+			_position.y = YAxis2048;
 			Texto.transform.position = _position;
 		}
 		else
 		{
 			// Reached for 400, 600, 2001 to 2047 and any other unlisted width.
-			float _xAxis;
 			Vector3 _position = Texto.transform.position;
-			_position.x = _xAxis = XAxis;
+			_position.x = XAxis;
 			Texto.transform.position = _position;
-			float _yAxis;
 			_position = Texto.transform.position;
-			_position.y = _yAxis = YAxis;
+			_position.y = YAxis;
 			Texto.transform.position = _position;
 		}
 	}
