@@ -18,7 +18,7 @@ public class limitador : UnityEngine.MonoBehaviour
 	{
 		if (theCollision.gameObject.tag == "tiburon")
 		{
-			UnityEngine.GameObject gameObject = (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.GameObject) UnityEngine.Resources.Load("contenedor_fondos", typeof(UnityEngine.GameObject)));
+			UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("contenedor_fondos", typeof(UnityEngine.GameObject)));
 			UnityEngine.Object.Destroy(yomismo);
 		}
 	}

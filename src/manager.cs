@@ -58,7 +58,6 @@ public class manager : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (tiempo == 30)
 		{
 			nivel++;
@@ -69,7 +68,7 @@ public class manager : UnityEngine.MonoBehaviour
 			tiempo2 = 0;
 			Velocidad -= 0.0167f;
 		}
-		if (TickReady == flag)
+		if (TickReady)
 		{
 			TickReady = false;
 			StartCoroutine(tick());
@@ -77,7 +76,7 @@ public class manager : UnityEngine.MonoBehaviour
 		chibato_puntos = puntos;
 		chibato_Velocidad = Velocidad;
 		chibato_muerto = muerto;
-		if (muerto == flag)
+		if (muerto)
 		{
 			menu_muerto.SetActive(true);
 			boton.SetActive(false);
