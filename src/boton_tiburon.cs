@@ -51,11 +51,11 @@ public class boton_tiburon : UnityEngine.MonoBehaviour
 		pulsando = true;
 		tiburon.rigidbody.AddForce(0f, fuerza, 0f);
 		animacion.SetBool("Aletas", true);
-		UnityEngine.GameObject gameObject = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(SonidoLingotebronce, transform.position, transform.rotation);
+		UnityEngine.GameObject sonido = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(SonidoLingotebronce, transform.position, transform.rotation);
 		if (attachToMe)
 		{
-			gameObject.transform.parent = transform;
-			UnityEngine.Object.Destroy(gameObject, DestruyemeEn);
+			sonido.transform.parent = transform;
+			UnityEngine.Object.Destroy(sonido, DestruyemeEn);
 		}
 	}
 	

@@ -41,16 +41,16 @@ public class detruir_objeto : UnityEngine.MonoBehaviour
 		{
 			UnaSolaVez = true;
 			manager.puntos += Puntos;
-			UnityEngine.GameObject gameObject = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(SonidoLingotebronce, transform.position, transform.rotation);
+			UnityEngine.GameObject sonido = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(SonidoLingotebronce, transform.position, transform.rotation);
 			if (attachToMe)
 			{
-				gameObject.transform.parent = transform;
-				UnityEngine.Object.Destroy(gameObject, DestruyemeEn);
-				UnityEngine.GameObject gameObject2 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(EfectoLingotebronce, transform.position, transform.rotation);
+				sonido.transform.parent = transform;
+				UnityEngine.Object.Destroy(sonido, DestruyemeEn);
+				UnityEngine.GameObject efecto = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(EfectoLingotebronce, transform.position, transform.rotation);
 				if (attachToMe)
 				{
-					gameObject2.transform.parent = transform;
-					UnityEngine.Object.Destroy(gameObject2, DestruyemeEn);
+					efecto.transform.parent = transform;
+					UnityEngine.Object.Destroy(efecto, DestruyemeEn);
 					OnLingotebronce = true;
 					yield return new UnityEngine.WaitForSeconds(DestruyemeEn);
 					UnityEngine.Object.Destroy(Lingotebronce);
