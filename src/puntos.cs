@@ -12,7 +12,6 @@ public class puntos : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		conteo = manager.puntos;
-		string text = conteo.ToString();
-		guiText.text = text;
+		guiText.text = conteo.ToString();
 	}
 }

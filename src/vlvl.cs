@@ -12,7 +12,6 @@ public class vlvl : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		conteo = manager.nivel;
-		string text = conteo.ToString();
-		guiText.text = text;
+		guiText.text = conteo.ToString();
 	}
 }
