@@ -66,7 +66,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J1_el_menu_arranca_y_sus_botones_cargan_y_salen()
+	public void el_menu_arranca_y_sus_botones_cargan_y_salen()
 	{
 		QualitySettings.vSyncCount = 1;
 		Assert.Equal("menu", Application.loadedLevelName);
@@ -81,7 +81,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J2_la_carga_cubre_la_pantalla_y_lleva_al_mapa()
+	public void la_carga_cubre_la_pantalla_y_lleva_al_mapa()
 	{
 		Screen.width = 1024;
 		Screen.height = 600;
@@ -96,7 +96,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J3_el_reloj_baja_la_velocidad_cada_segundo_y_sube_el_nivel_cada_30()
+	public void el_reloj_baja_la_velocidad_cada_segundo_y_sube_el_nivel_cada_30()
 	{
 		Mapa();
 		GameObject.Find("tiburon").SetActive(false);
@@ -110,7 +110,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J4_el_boton_empuja_al_tiburon_que_sin_el_se_hunde()
+	public void el_boton_empuja_al_tiburon_que_sin_el_se_hunde()
 	{
 		Mapa();
 		GameObject tiburon = GameObject.Find("tiburon");
@@ -134,7 +134,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J5_el_mar_y_lo_que_sale_avanzan_hasta_que_muere_el_tiburon()
+	public void el_mar_y_lo_que_sale_avanzan_hasta_que_muere_el_tiburon()
 	{
 		Mapa();
 		Player.Frame();
@@ -152,7 +152,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J6_el_limitador_trae_otro_contenedor_y_quita_el_viejo()
+	public void el_limitador_trae_otro_contenedor_y_quita_el_viejo()
 	{
 		Mapa();
 		GameObject viejo = GameObject.Find("contenedor_fondos");
@@ -166,7 +166,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J7_cada_anclaje_del_contenedor_saca_un_objeto()
+	public void cada_anclaje_del_contenedor_saca_un_objeto()
 	{
 		Mapa();
 		Player.Frame();
@@ -178,7 +178,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J8_la_moneda_gira_da_puntos_y_se_va()
+	public void la_moneda_gira_da_puntos_y_se_va()
 	{
 		Mapa();
 		GameObject moneda = GameObject.Find("moneda");
@@ -208,7 +208,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J9_el_tiburon_muere_en_el_arrecife_y_guarda_el_record()
+	public void el_tiburon_muere_en_el_arrecife_y_guarda_el_record()
 	{
 		Mapa();
 		Morir();
@@ -222,7 +222,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J13_el_menu_final_reintenta_vuelve_al_menu_o_sale()
+	public void el_menu_final_reintenta_vuelve_al_menu_o_sale()
 	{
 		Mapa();
 		Morir();
@@ -240,7 +240,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J10_lo_que_sale_se_va_a_los_40_menos_el_nivel()
+	public void lo_que_sale_se_va_a_los_40_menos_el_nivel()
 	{
 		Mapa();
 		GameObject.Find("tiburon").SetActive(false);
@@ -252,7 +252,7 @@ public class JuegoTests
 	}
 
 	[Fact]
-	public void J11_J12_los_textos_siguen_puntos_y_nivel_y_se_ajustan_a_la_pantalla()
+	public void los_textos_siguen_puntos_y_nivel_y_se_ajustan_a_la_pantalla()
 	{
 		Screen.width = 1024;
 		Mapa();

@@ -24,7 +24,7 @@ public class ScriptTests
 	}
 
 	[Fact]
-	public void J7_los_anclajes_sacan_cada_objeto_en_su_banda_y_a_su_altura()
+	public void los_anclajes_sacan_cada_objeto_en_su_banda_y_a_su_altura()
 	{
 		var vistos = new HashSet<string>();
 		for (int semilla = 0; semilla < 200; semilla++)
@@ -83,7 +83,7 @@ public class ScriptTests
 	}
 
 	[Fact]
-	public void J10_lo_que_sale_dura_al_menos_20_segundos()
+	public void lo_que_sale_dura_al_menos_20_segundos()
 	{
 		manager.nivel = 25;
 		GameObject objeto = null;
@@ -111,7 +111,7 @@ public class ScriptTests
 	[InlineData(2000, 100, 1536f)]
 	[InlineData(2001, 22, 1f)]
 	[InlineData(2048, 150, 2048f)]
-	public void J12_la_letra_y_los_textos_siguen_las_tablas_del_ancho(int ancho, int letra, float sitio)
+	public void la_letra_y_los_textos_siguen_las_tablas_del_ancho(int ancho, int letra, float sitio)
 	{
 		Screen.width = ancho;
 		GameObject texto = null;
@@ -138,7 +138,7 @@ public class ScriptTests
 	}
 
 	[Fact]
-	public void J14_el_personaje_anda_de_frente_salta_y_cae_al_suelo()
+	public void el_personaje_anda_de_frente_salta_y_cae_al_suelo()
 	{
 		movimiento_personaje personaje = null;
 		Player.Start(("personaje", () =>
